@@ -52,6 +52,7 @@ public class Host
 			// EveryBn is the GoEvery button's own object.
 			if (name == "GoEvery") button.EveryBn = Buttons[name];
 		}
+		Buttons["GoEvery"].AddComponent<EveryPlayGosterici>();
 		SceneScript = menu;
 	}
 

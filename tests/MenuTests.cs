@@ -77,4 +77,13 @@ public class MenuTests
 		Assert.False(host.Click("BnExitYes"));
 		Assert.True(Application.quitCalled);
 	}
+
+	[Fact]
+	public void GoEveryOpensTheEveryplayScreen()
+	{
+		Host host = FreshMenu();
+		Everyplay.screenOpened = false;
+		host.Click("GoEvery");
+		Assert.True(Everyplay.screenOpened);
+	}
 }
