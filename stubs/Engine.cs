@@ -63,13 +63,11 @@ namespace UnityEngine
 		}
 	}
 
+	// Coroutines run to their end at once, so the wait is not kept.
 	public class WaitForSeconds
 	{
-		public float seconds;
-
 		public WaitForSeconds(float seconds)
 		{
-			this.seconds = seconds;
 		}
 	}
 
@@ -113,7 +111,7 @@ namespace UnityEngine
 		public void SendMessage(string methodName)
 		{
 			bool received = false;
-			foreach (MonoBehaviour component in components.ToArray())
+			foreach (MonoBehaviour component in components)
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName,
 					BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
