@@ -78,9 +78,8 @@ public class Ayarlar : MonoBehaviour
 				DilChkTr.texture = OptionDolu;
 				DilChkEn.texture = OptionBos;
 			}
-			string Mesafe = AnaMenu.MesafeUzunlugu;
 			// An unknown distance value leaves all three bars with their editor textures.
-			if (Mesafe == "Kisa")
+			if (AnaMenu.MesafeUzunlugu == "Kisa")
 			{
 				YolYesilKisa.texture = GreenBar;
 				YolYesilOrta.texture = BosBar;
@@ -88,7 +87,7 @@ public class Ayarlar : MonoBehaviour
 			}
 			else
 			{
-				if (Mesafe == "Normal")
+				if (AnaMenu.MesafeUzunlugu == "Normal")
 				{
 					YolYesilKisa.texture = BosBar;
 					YolYesilOrta.texture = GreenBar;
@@ -96,7 +95,7 @@ public class Ayarlar : MonoBehaviour
 				}
 				else
 				{
-					if (Mesafe == "Uzun")
+					if (AnaMenu.MesafeUzunlugu == "Uzun")
 					{
 						YolYesilKisa.texture = BosBar;
 						YolYesilOrta.texture = BosBar;
@@ -166,8 +165,7 @@ public class Ayarlar : MonoBehaviour
 			}
 			// Codes are 0 for never, 1 for 5 seconds and 2 for 10 seconds. Any other value leaves
 			// the three option textures as they are.
-			int Message = AnaMenu.MesajKapanmaSuresi;
-			if (Message == 0)
+			if (AnaMenu.MesajKapanmaSuresi == 0)
 			{
 				Diyalog5Opt.texture = OptionBos;
 				Diyalog10Opt.texture = OptionBos;
@@ -175,7 +173,7 @@ public class Ayarlar : MonoBehaviour
 			}
 			else
 			{
-				if (Message == 1)
+				if (AnaMenu.MesajKapanmaSuresi == 1)
 				{
 					Diyalog5Opt.texture = OptionDolu;
 					Diyalog10Opt.texture = OptionBos;
@@ -183,7 +181,7 @@ public class Ayarlar : MonoBehaviour
 				}
 				else
 				{
-					if (Message == 2)
+					if (AnaMenu.MesajKapanmaSuresi == 2)
 					{
 						Diyalog5Opt.texture = OptionBos;
 						Diyalog10Opt.texture = OptionDolu;
@@ -211,8 +209,7 @@ public class Ayarlar : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator  OnMouseDown ()
 	{
-		string name = NesneKimligi;
-		if (name == "Kaydet")
+		if (NesneKimligi == "Kaydet")
 		{
 			// Every current AnaMenu value is written, whether or not it changed. Renaming a key
 			// stores the value under a new name, and the old key keeps whatever was saved there
@@ -236,7 +233,7 @@ public class Ayarlar : MonoBehaviour
 		}
 		else
 		{
-			if (name == "LangTr")
+			if (NesneKimligi == "LangTr")
 			{
 				TurkceYaz ();
 				DilChkTr.texture = OptionDolu;
@@ -247,7 +244,7 @@ public class Ayarlar : MonoBehaviour
 			}
 			else
 			{
-				if (name == "LangEng")
+				if (NesneKimligi == "LangEng")
 				{
 					IngilizceYaz ();
 					DilChkEn.texture = OptionDolu;
@@ -256,7 +253,7 @@ public class Ayarlar : MonoBehaviour
 				}
 				else
 				{
-					if (name == "RoadShort")
+					if (NesneKimligi == "RoadShort")
 					{
 						AnaMenu.MesafeUzunlugu = "Kisa";
 						YolYesilKisa.texture = GreenBar;
@@ -265,7 +262,7 @@ public class Ayarlar : MonoBehaviour
 					}
 					else
 					{
-						if (name == "RoadMid")
+						if (NesneKimligi == "RoadMid")
 						{
 							AnaMenu.MesafeUzunlugu = "Normal";
 							YolYesilKisa.texture = BosBar;
@@ -274,7 +271,7 @@ public class Ayarlar : MonoBehaviour
 						}
 						else
 						{
-							if (name == "RoadLong")
+							if (NesneKimligi == "RoadLong")
 							{
 								AnaMenu.MesafeUzunlugu = "Uzun";
 								YolYesilKisa.texture = BosBar;
@@ -283,7 +280,7 @@ public class Ayarlar : MonoBehaviour
 							}
 							else
 							{
-								if (name == "Navigasyon")
+								if (NesneKimligi == "Navigasyon")
 								{
 									// Only an exact 1 is treated as on. Any other stored value
 									// becomes 1 on the first click.
@@ -300,7 +297,7 @@ public class Ayarlar : MonoBehaviour
 								}
 								else
 								{
-									if (name == "Free")
+									if (NesneKimligi == "Free")
 									{
 										CozunurlukYesilFree.texture = GreenBar;
 										CozunurlukYesilSd.texture = BosBar;
@@ -313,7 +310,7 @@ public class Ayarlar : MonoBehaviour
 									}
 									else
 									{
-										if (name == "Sd")
+										if (NesneKimligi == "Sd")
 										{
 											CozunurlukYesilFree.texture = BosBar;
 											CozunurlukYesilSd.texture = GreenBar;
@@ -324,7 +321,7 @@ public class Ayarlar : MonoBehaviour
 										}
 										else
 										{
-											if (name == "Hd")
+											if (NesneKimligi == "Hd")
 											{
 												CozunurlukYesilFree.texture = BosBar;
 												CozunurlukYesilSd.texture = BosBar;
@@ -335,7 +332,7 @@ public class Ayarlar : MonoBehaviour
 											}
 											else
 											{
-												if (name == "Detaylar")
+												if (NesneKimligi == "Detaylar")
 												{
 													if (AnaMenu.DetayBinalar == 1)
 													{
@@ -350,7 +347,7 @@ public class Ayarlar : MonoBehaviour
 												}
 												else
 												{
-													if (name == "Detaylar2")
+													if (NesneKimligi == "Detaylar2")
 													{
 														if (AnaMenu.DetayInsanlar == 1)
 														{
@@ -365,7 +362,7 @@ public class Ayarlar : MonoBehaviour
 													}
 													else
 													{
-														if (name == "Detaylar3")
+														if (NesneKimligi == "Detaylar3")
 														{
 															if (AnaMenu.DetayArabalar == 1)
 															{
@@ -380,7 +377,7 @@ public class Ayarlar : MonoBehaviour
 														}
 														else
 														{
-															if (name == "VideoKayit")
+															if (NesneKimligi == "VideoKayit")
 															{
 																if (AnaMenu.VideoKayit == 1)
 																{
@@ -395,7 +392,7 @@ public class Ayarlar : MonoBehaviour
 															}
 															else
 															{
-																if (name == "SingleTap")
+																if (NesneKimligi == "SingleTap")
 																{
 																	TouchSingle.texture = OptionDolu;
 																	TouchDouble.texture = OptionBos;
@@ -403,7 +400,7 @@ public class Ayarlar : MonoBehaviour
 																}
 																else
 																{
-																	if (name == "DoubleTap")
+																	if (NesneKimligi == "DoubleTap")
 																	{
 																		TouchSingle.texture = OptionBos;
 																		TouchDouble.texture = OptionDolu;
@@ -411,7 +408,7 @@ public class Ayarlar : MonoBehaviour
 																	}
 																	else
 																	{
-																		if (name == "Diyalog5")
+																		if (NesneKimligi == "Diyalog5")
 																		{
 																			Diyalog5Opt.texture = OptionDolu;
 																			Diyalog10Opt.texture = OptionBos;
@@ -420,7 +417,7 @@ public class Ayarlar : MonoBehaviour
 																		}
 																		else
 																		{
-																			if (name == "Diyalog10")
+																			if (NesneKimligi == "Diyalog10")
 																			{
 																				Diyalog5Opt.texture = OptionBos;
 																				Diyalog10Opt.texture = OptionDolu;
@@ -429,7 +426,7 @@ public class Ayarlar : MonoBehaviour
 																			}
 																			else
 																			{
-																				if (name == "DiyalogHic")
+																				if (NesneKimligi == "DiyalogHic")
 																				{
 																					Diyalog5Opt.texture = OptionBos;
 																					Diyalog10Opt.texture = OptionBos;
@@ -438,7 +435,7 @@ public class Ayarlar : MonoBehaviour
 																				}
 																				else
 																				{
-																					if (name == "ZoomSistemi")
+																					if (NesneKimligi == "ZoomSistemi")
 																					{
 																						// A ticked box here means 0, so clearing it stores 1
 																						// and ticking it stores 0.
@@ -455,7 +452,7 @@ public class Ayarlar : MonoBehaviour
 																					}
 																					else
 																					{
-																						if (name == "ShowTraffic")
+																						if (NesneKimligi == "ShowTraffic")
 																						{
 																							// Only 1 is turned off here. Any other value,
 																							// including one Start showed as ticked, is set to 1
